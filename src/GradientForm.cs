@@ -1,0 +1,31 @@
+using System.Windows.Forms;
+using System.Drawing;
+
+public partial class GradientForm : Form
+{
+    private System.ComponentModel.IContainer components;
+
+    public GradientForm()
+    {
+        InitializeComponent();
+    }
+
+    protected override void Dispose(bool disposing)
+    {
+        if (disposing && components != null)
+        {
+            components.Dispose();
+        }
+        base.Dispose(disposing);
+    }
+
+    /// <summary>
+    /// Replaces the default background with a horizontal gradient across the whole form.
+    /// </summary>
+    protected override void OnPaintBackground(PaintEventArgs e)
+    {
+        Rectangle rect = new Rectangle(0,0, this.Width - 1, this.Height - 1);
+        Brush brush = new System.Drawing.Drawing2D.LinearGradientBrush(rect, Color.FromArgb(31, 177, 244), Color.FromArgb(13, 91, 157), System.Drawing.Drawing2D.LinearGradientMode.Horizontal);
+        e.Graphics.FillRectangle(brush, rect); 
+    }
+}

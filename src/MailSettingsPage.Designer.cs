@@ -1,0 +1,343 @@
+public partial class MailSettingsPage {
+
+    #region [ Windows Form Designer Members ]
+
+    /// <summary>
+    /// Required designer variable.
+    /// </summary>
+    private System.ComponentModel.IContainer components;
+    private System.Windows.Forms.CheckBox useSsl;
+    private System.Windows.Forms.TextBox port;
+    private System.Windows.Forms.TextBox server;
+    private System.Windows.Forms.Label passwordLabel;
+    private System.Windows.Forms.Label serverLabel;
+    private System.Windows.Forms.Label portLabel;
+    private System.Windows.Forms.Label subjectLabel;
+    private System.Windows.Forms.Label attachmentLabel;
+    private System.Windows.Forms.Label header;
+    private System.Windows.Forms.TextBox attachment;
+    private System.Windows.Forms.TextBox subject;
+    private System.Windows.Forms.Label descriptionLabel;
+    private System.Windows.Forms.Label spamLabel;
+    private System.Windows.Forms.Label infoLabel;
+    private ActionButton browse;
+    private System.Windows.Forms.ErrorProvider errorProvider;
+
+    protected override void Dispose (bool e) {
+        if (e && (components != null))
+            components.Dispose();
+
+        base.Dispose(e);
+    }
+
+    #endregion
+
+    #region [ Windows Form Designer Generated Code ]
+
+    /// <summary>
+    /// Required method for Designer support - do not modify
+    /// the contents of this method with the code editor.
+    /// </summary>
+    private void InitializeComponent ( )
+    {
+        this.components = new System.ComponentModel.Container();
+        this.browse = new ActionButton();
+        this.header = new System.Windows.Forms.Label();
+        this.attachment = new System.Windows.Forms.TextBox();
+        this.attachmentLabel = new System.Windows.Forms.Label();
+        this.subject = new System.Windows.Forms.TextBox();
+        this.subjectLabel = new System.Windows.Forms.Label();
+        this.useSsl = new System.Windows.Forms.CheckBox();
+        this.serverLabel = new System.Windows.Forms.Label();
+        this.port = new System.Windows.Forms.TextBox();
+        this.portLabel = new System.Windows.Forms.Label();
+        this.passwordLabel = new System.Windows.Forms.Label();
+        this.server = new System.Windows.Forms.TextBox();
+        this.spamLabel = new System.Windows.Forms.Label();
+        this.infoLabel = new System.Windows.Forms.Label();
+        this.descriptionLabel = new System.Windows.Forms.Label();
+        this.errorProvider = new System.Windows.Forms.ErrorProvider(this.components);
+        this.tableLayoutPanel.SuspendLayout();
+        this.tableLayoutPanel2.SuspendLayout();
+        ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).BeginInit();
+        this.SuspendLayout();
+        // 
+        // tableLayoutPanel
+        // 
+        this.tableLayoutPanel.Controls.Add(this.browse);
+        this.tableLayoutPanel.Controls.Add(this.header);
+        this.tableLayoutPanel.Controls.Add(this.attachment);
+        this.tableLayoutPanel.Controls.Add(this.attachmentLabel);
+        this.tableLayoutPanel.Controls.Add(this.subject);
+        this.tableLayoutPanel.Controls.Add(this.subjectLabel);
+        this.tableLayoutPanel.Controls.Add(this.portLabel);
+        this.tableLayoutPanel.Controls.Add(this.useSsl);
+        this.tableLayoutPanel.Controls.Add(this.serverLabel);
+        this.tableLayoutPanel.Controls.Add(this.port);
+        this.tableLayoutPanel.Controls.Add(this.passwordLabel);
+        this.tableLayoutPanel.Controls.Add(this.server);
+        this.tableLayoutPanel.Size = new System.Drawing.Size(675, 403);
+        // 
+        // tableLayoutPanel2
+        // 
+        this.tableLayoutPanel2.Controls.Add(this.spamLabel);
+        this.tableLayoutPanel2.Controls.Add(this.infoLabel);
+        this.tableLayoutPanel2.Controls.Add(this.descriptionLabel);
+        this.tableLayoutPanel2.Size = new System.Drawing.Size(200, 403);
+        this.tableLayoutPanel2.Controls.SetChildIndex(this.descriptionLabel, 0);
+        this.tableLayoutPanel2.Controls.SetChildIndex(this.infoLabel, 0);
+        this.tableLayoutPanel2.Controls.SetChildIndex(this.spamLabel, 0);
+        // 
+        // browse
+        // 
+        this.browse.BackColor = System.Drawing.Color.Transparent;
+        this.browse.SetAccentColor(System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(163)))), ((int)(((byte)(211))))));
+        this.browse.SetCaption(ResourceStrings.GetString(-129214991));
+        this.browse.Location = new System.Drawing.Point(405, 208);
+        this.browse.Name = "browse";
+        this.browse.Size = new System.Drawing.Size(106, 33);
+        this.browse.TabIndex = 32;
+        this.browse.TabStop = false;
+        this.browse.Click += new System.EventHandler(this.browse_Click);
+        // 
+        // header
+        // 
+        this.header.AutoSize = true;
+        this.header.BackColor = System.Drawing.Color.Transparent;
+        this.header.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+        this.header.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(153)))), ((int)(((byte)(255)))));
+        this.header.Location = new System.Drawing.Point(26, 9);
+        this.header.Name = "header";
+        this.header.Size = new System.Drawing.Size(524, 17);
+        this.header.TabIndex = 33;
+        this.header.Text = "Configure as informações de conexão ao Servidor de e-mail.";
+        // 
+        // attachment
+        // 
+        this.attachment.DataBindings.Add(new System.Windows.Forms.Binding("Text", global::GARTELIX.MailBroadcaster.Properties.Settings.Default, "MailBox", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+        this.attachment.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+        this.attachment.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(153)))), ((int)(((byte)(255)))));
+        this.attachment.Location = new System.Drawing.Point(159, 183);
+        this.attachment.Name = "attachment";
+        this.attachment.Size = new System.Drawing.Size(230, 23);
+        this.attachment.TabIndex = 38;
+        this.attachment.Text = global::GARTELIX.MailBroadcaster.Properties.Settings.Default.MailBox;
+        // 
+        // attachmentLabel
+        // 
+        this.attachmentLabel.AutoSize = true;
+        this.attachmentLabel.BackColor = System.Drawing.Color.Transparent;
+        this.attachmentLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+        this.attachmentLabel.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(153)))), ((int)(((byte)(255)))));
+        this.attachmentLabel.Location = new System.Drawing.Point(26, 159);
+        this.attachmentLabel.Name = "attachmentLabel";
+        this.attachmentLabel.Size = new System.Drawing.Size(246, 17);
+        this.attachmentLabel.TabIndex = 32;
+        this.attachmentLabel.Text = "Anexar documento ao e-mail (opcional)";
+        // 
+        // subject
+        // 
+        this.subject.DataBindings.Add(new System.Windows.Forms.Binding("Text", global::GARTELIX.MailBroadcaster.Properties.Settings.Default, "Password", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+        this.subject.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+        this.subject.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(153)))), ((int)(((byte)(255)))));
+        this.subject.Location = new System.Drawing.Point(159, 218);
+        this.subject.Name = "subject";
+        this.subject.Size = new System.Drawing.Size(230, 23);
+        this.subject.TabIndex = 39;
+        this.subject.Text = global::GARTELIX.MailBroadcaster.Properties.Settings.Default.Password;
+        this.subject.UseSystemPasswordChar = true;
+        // 
+        // subjectLabel
+        // 
+        this.subjectLabel.AutoSize = true;
+        this.subjectLabel.BackColor = System.Drawing.Color.Transparent;
+        this.subjectLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+        this.subjectLabel.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(153)))), ((int)(((byte)(255)))));
+        this.subjectLabel.Location = new System.Drawing.Point(59, 43);
+        this.subjectLabel.Name = "subjectLabel";
+        this.subjectLabel.Size = new System.Drawing.Size(94, 17);
+        this.subjectLabel.TabIndex = 35;
+        this.subjectLabel.Text = "Nome do servidor";
+        // 
+        // useSsl
+        // 
+        this.useSsl.BackColor = System.Drawing.Color.Transparent;
+        this.useSsl.Checked = global::GARTELIX.MailBroadcaster.Properties.Settings.Default.UseSsl;
+        this.useSsl.DataBindings.Add(new System.Windows.Forms.Binding("Checked", global::GARTELIX.MailBroadcaster.Properties.Settings.Default, "UseSsl", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+        this.useSsl.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+        this.useSsl.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(153)))), ((int)(((byte)(255)))));
+        this.useSsl.Location = new System.Drawing.Point(159, 105);
+        this.useSsl.Name = "useSsl";
+        this.useSsl.Size = new System.Drawing.Size(104, 18);
+        this.useSsl.TabIndex = 30;
+        this.useSsl.Text = "Usar conexão SSL";
+        this.useSsl.UseVisualStyleBackColor = false;
+        // 
+        // serverLabel
+        // 
+        this.serverLabel.AutoSize = true;
+        this.serverLabel.BackColor = System.Drawing.Color.Transparent;
+        this.serverLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+        this.serverLabel.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(153)))), ((int)(((byte)(255)))));
+        this.serverLabel.Location = new System.Drawing.Point(94, 186);
+        this.serverLabel.Name = "serverLabel";
+        this.serverLabel.Size = new System.Drawing.Size(59, 17);
+        this.serverLabel.TabIndex = 36;
+        this.serverLabel.Text = "Mailbox";
+        // 
+        // port
+        // 
+        this.port.DataBindings.Add(new System.Windows.Forms.Binding("Text", global::GARTELIX.MailBroadcaster.Properties.Settings.Default, "Port", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+        this.port.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+        this.port.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(153)))), ((int)(((byte)(255)))));
+        this.port.Location = new System.Drawing.Point(159, 76);
+        this.port.Name = "port";
+        this.port.Size = new System.Drawing.Size(230, 23);
+        this.port.TabIndex = 29;
+        this.port.Text = global::GARTELIX.MailBroadcaster.Properties.Settings.Default.Port;
+        // 
+        // portLabel
+        // 
+        this.portLabel.AutoSize = true;
+        this.portLabel.BackColor = System.Drawing.Color.Transparent;
+        this.portLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+        this.portLabel.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(153)))), ((int)(((byte)(255)))));
+        this.portLabel.Location = new System.Drawing.Point(115, 79);
+        this.portLabel.Name = "portLabel";
+        this.portLabel.Size = new System.Drawing.Size(38, 17);
+        this.portLabel.TabIndex = 37;
+        this.portLabel.Text = "Porta";
+        // 
+        // passwordLabel
+        // 
+        this.passwordLabel.AutoSize = true;
+        this.passwordLabel.BackColor = System.Drawing.Color.Transparent;
+        this.passwordLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+        this.passwordLabel.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(153)))), ((int)(((byte)(255)))));
+        this.passwordLabel.Location = new System.Drawing.Point(80, 218);
+        this.passwordLabel.Name = "passwordLabel";
+        this.passwordLabel.Size = new System.Drawing.Size(73, 17);
+        this.passwordLabel.TabIndex = 34;
+        this.passwordLabel.Text = ResourceStrings.GetString(-129215722);
+        // 
+        // server
+        // 
+        this.server.DataBindings.Add(new System.Windows.Forms.Binding("Text", global::GARTELIX.MailBroadcaster.Properties.Settings.Default, "Server", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+        this.server.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+        this.server.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(153)))), ((int)(((byte)(255)))));
+        this.server.Location = new System.Drawing.Point(159, 43);
+        this.server.Name = "server";
+        this.server.Size = new System.Drawing.Size(230, 23);
+        this.server.TabIndex = 28;
+        this.server.Text = global::GARTELIX.MailBroadcaster.Properties.Settings.Default.Server;
+        // 
+        // spamLabel
+        // 
+        this.spamLabel.BackColor = System.Drawing.Color.Transparent;
+        this.spamLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+        this.spamLabel.ForeColor = System.Drawing.Color.White;
+        this.spamLabel.Location = new System.Drawing.Point(13, 130);
+        this.spamLabel.Name = "spamLabel";
+        this.spamLabel.Size = new System.Drawing.Size(179, 73);
+        this.spamLabel.TabIndex = 33;
+        this.spamLabel.Text = "Para que a MailBroadcaster possa enviar o e-mail (evitando ser considerado spam)," +
+            " é necessário que o servidor de e-mails seja capaz de enviar e-mails sem supervi" +
+            "são.";
+        this.spamLabel.UseCompatibleTextRendering = true;
+        // 
+        // infoLabel
+        // 
+        this.infoLabel.BackColor = System.Drawing.Color.Transparent;
+        this.infoLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+        this.infoLabel.ForeColor = System.Drawing.Color.White;
+        this.infoLabel.Location = new System.Drawing.Point(13, 67);
+        this.infoLabel.Name = "infoLabel";
+        this.infoLabel.Size = new System.Drawing.Size(179, 64);
+        this.infoLabel.TabIndex = 32;
+        this.infoLabel.Text = "Chave de autorização de privilegios de comunicação externa concedido pelo servido" +
+            "r de e-mail (opcional)";
+        this.infoLabel.UseCompatibleTextRendering = true;
+        // 
+        // descriptionLabel
+        // 
+        this.descriptionLabel.BackColor = System.Drawing.Color.Transparent;
+        this.descriptionLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+        this.descriptionLabel.ForeColor = System.Drawing.Color.White;
+        this.descriptionLabel.Location = new System.Drawing.Point(13, 0);
+        this.descriptionLabel.Name = "descriptionLabel";
+        this.descriptionLabel.Size = new System.Drawing.Size(179, 67);
+        this.descriptionLabel.TabIndex = 0;
+        this.descriptionLabel.Text = "Servidor SMTP (Simple Mail Transfer Protocol) capaz de enviar e-mails.";
+        this.descriptionLabel.UseCompatibleTextRendering = true;
+        // 
+        // errorProvider
+        // 
+        this.errorProvider.BlinkStyle = System.Windows.Forms.ErrorBlinkStyle.NeverBlink;
+        this.errorProvider.ContainerControl = this;
+        // 
+        // MailSettingsPage
+        // 
+        this.AllowDrop = true;
+        this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+        this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+        this.AutoValidate = System.Windows.Forms.AutoValidate.EnablePreventFocusChange;
+        this.CausesValidation = false;
+        this.Name = "MailSettingsPage";
+        this.Size = new System.Drawing.Size(875, 403);
+        this.tableLayoutPanel.ResumeLayout(false);
+        this.tableLayoutPanel.PerformLayout();
+        this.tableLayoutPanel2.ResumeLayout(false);
+        this.tableLayoutPanel2.PerformLayout();
+        ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();
+        this.ResumeLayout(false);
+
+    }
+
+    #endregion
+
+    #region [ Métodos Auxiliares ]
+
+    private event System.EventHandler BrowseClick;
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+    public void AddSettingsChanged (System.EventHandler e) {
+        this.BrowseClick += e;
+    }
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+    public void RemoveSettingsChanged (System.EventHandler e) {
+        this.BrowseClick -= e;
+    }
+    private void browse_Click (object sender, System.EventArgs e) {
+        if (this.BrowseClick != null)
+            this.BrowseClick(sender, e);
+    }
+
+    #endregion
+
+    #region [ Métodos Públicos ]
+
+    public System.Windows.Forms.TextBox GetServerTextBox () {
+        return this.server;
+    }
+    public System.Windows.Forms.TextBox GetPortTextBox () {
+        return this.port;
+    }
+    public bool IsSslEnabled () {
+        return this.useSsl.Checked;
+    }
+    public void SetSslEnabled (bool e) {
+        this.useSsl.Checked = e;
+    }
+    public System.Windows.Forms.TextBox GetPasswordTextBox () {
+        return this.subject;
+    }
+    public System.Windows.Forms.TextBox GetMailBoxTextBox () {
+        return this.attachment;
+    }
+    public System.Windows.Forms.ErrorProvider GetValidationErrors () {
+        return this.errorProvider;
+    }
+
+    #endregion
+
+}
