@@ -114,11 +114,11 @@ public sealed class BroadcastWizardPage : ActivatableSettingsBase {
         }
     }
 
-    private void Host_OpenRequested (object sender, System.EventArgs e) {
+    private void Host_SaveRequested (object sender, System.EventArgs e) {
         MailUtilities.ExportHtml(this.GetHost().GetEditor().GetHtml());
     }
 
-    private void Host_SaveRequested (object sender, System.EventArgs e) {
+    private void Host_OpenRequested (object sender, System.EventArgs e) {
         System.String html;
         // The editor content is replaced only when the import returns OK; on any other result the
         // current HTML stays.

@@ -10,6 +10,16 @@ public partial class GradientForm : Form
         InitializeComponent();
     }
 
+    private void InitializeComponent()
+    {
+        this.SuspendLayout();
+        this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+        this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+        this.ClientSize = new System.Drawing.Size(324, 154);
+        this.Name = "GradientForm";
+        this.ResumeLayout(false);
+    }
+
     protected override void Dispose(bool disposing)
     {
         if (disposing && components != null)

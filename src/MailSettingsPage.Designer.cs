@@ -91,8 +91,8 @@ public partial class MailSettingsPage {
         // browse
         // 
         this.browse.BackColor = System.Drawing.Color.Transparent;
-        this.browse.SetAccentColor(System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(163)))), ((int)(((byte)(211))))));
-        this.browse.SetCaption(ResourceStrings.GetString(-129214991));
+        this.browse.GradientFrom = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(163)))), ((int)(((byte)(211)))));
+        this.browse.Caption = ResourceStrings.GetString(-129214991);
         this.browse.Location = new System.Drawing.Point(405, 208);
         this.browse.Name = "browse";
         this.browse.Size = new System.Drawing.Size(106, 33);

@@ -9,4 +9,9 @@ public partial class SettingsBase
     {
         _Owner = owner;
     }
+
+    public SettingsContext GetOwner()
+    {
+        return _Owner;
+    }
 }

@@ -1,0 +1,10 @@
+/// <summary>
+/// Where the broadcast stands.
+/// </summary>
+public enum SendState
+{
+    Idle,
+    Sending,
+    Finished,
+    Stopped
+}
