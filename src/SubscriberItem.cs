@@ -36,8 +36,10 @@ public sealed class SubscriberItem : ActivatableSettingsBase
     /// </summary>
     public DataTable GetSubscribers()
     {
-        GetView().GetGrid().EndEdit();
-        return (DataTable)GetView().GetGrid().DataSource;
+        DataGridView grid = GetView().GetGrid();
+        grid.EndEdit();
+        grid.BindingContext[grid.DataSource].EndCurrentEdit();
+        return (DataTable)grid.DataSource;
     }
 
     private void Add_Click(object sender, EventArgs e)
