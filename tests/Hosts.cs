@@ -16,7 +16,7 @@ internal sealed class Hosts : IDisposable
 
     private Hosts(string arguments, int port)
     {
-        _process = Process.Start(new ProcessStartInfo("python3", arguments) { UseShellExecute = false });
+        _process = Process.Start(new ProcessStartInfo("/usr/bin/python3", arguments) { UseShellExecute = false });
         DateTime end = DateTime.Now.AddSeconds(15);
         while (true)
         {
