@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Text;
 using System.Windows.Forms;
 using Xunit;
 
@@ -135,6 +134,7 @@ public class SubscriberTests : IDisposable
             Add("one@example.com");
             Add("two@example.com");
             Add("three@example.com");
+            GARTELIX.MailBroadcaster.Properties.Settings.Default.EncodingName = "iso-8859-1";
             Send();
             Assert.True(_grid.ReadOnly);
             Assert.False(Ui.Find<ActionButton>(_navigator, "_sendBtn").Enabled);
@@ -153,7 +153,8 @@ public class SubscriberTests : IDisposable
                 Assert.Contains("Subject: News", mail);
                 Assert.Contains("From: sender@example.com", mail);
                 Assert.Contains(Path.GetFileName(_attachment), mail);
-                Assert.Contains(Convert.ToBase64String(Encoding.UTF8.GetBytes("<p>Hello subscriber</p>")), mail);
+                Assert.Contains("content-type: text/html; charset=iso-8859-1", mail);
+                Assert.Contains("<p>Hello subscriber</p>", mail);
             }
         }
     }

@@ -16,13 +16,17 @@ using Xunit;
 internal static class Ui
 {
     /// <summary>
-    /// Fresh settings and a UI synchronization context, as the program's own thread has.
+    /// Fresh settings, no send, and a UI synchronization context, as at the program's start.
     /// </summary>
     public static void Reset()
     {
+        typeof(AppState).GetField("_state", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(AppState.GetInstance(), SendState.Idle);
         SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
-        Settings.Default.Reset();
-        Settings.Default.Reload();
+        foreach (System.Configuration.SettingsProperty property in Settings.Default.Properties)
+        {
+            Settings.Default[property.Name] = property.PropertyType == typeof(bool) ? (object)false : string.Empty;
+        }
+        Settings.Default.Save();
     }
 
     public static T Find<T>(Control parent, string name) where T : Control
@@ -48,7 +52,8 @@ internal static class Ui
     }
 
     /// <summary>
-    /// Runs the action; each modal window that it opens goes to the next answer, in order. Fails
+    /// Runs the action; each modal window that it opens goes to the next answer, in order, outside
+    /// the timer's tick, so that an answer may open another window. Fails
     /// when a window opens that no answer is left for (it is closed), or an answer is not used.
     /// </summary>
     public static void Answer(Action action, params Action<Form>[] answers)
@@ -72,7 +77,7 @@ internal static class Ui
                         }
                         else
                         {
-                            queue.Dequeue()(form);
+                            form.BeginInvoke(queue.Dequeue(), form);
                         }
                     }
                 }
