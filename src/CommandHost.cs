@@ -135,6 +135,7 @@ public sealed class CommandHost : UserControl
         this._editor.DetectUrls = false;
         this._editor.Dock = DockStyle.Fill;
         this._editor.Name = "_html";
+        this._editor.WordWrap = false;
         this._editor.TextChanged += new EventHandler(this.Editor_Changed);
         this._editor.SelectionChanged += new EventHandler(this.Editor_Changed);
         this.Controls.Add(this._editor);

@@ -183,6 +183,7 @@ public sealed class MainForm2 : BaseForm
         this.tableLayoutPanel.SuspendLayout();
         this.SuspendLayout();
         this._toolbar.GripStyle = ToolStripGripStyle.Hidden;
+        this._toolbar.LayoutStyle = ToolStripLayoutStyle.Flow;
         this._toolbar.Name = "_toolbar";
         this._newBtn = CreateButton("New");
         this._openBtn = CreateButton("Open");
