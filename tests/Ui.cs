@@ -59,27 +59,27 @@ internal static class Ui
     public static void Answer(Action action, params Action<Form>[] answers)
     {
         Queue<Action<Form>> queue = new Queue<Action<Form>>(answers);
-        HashSet<Form> seen = new HashSet<Form>();
+        Dictionary<Form, int> seen = new Dictionary<Form, int>();
         int unexpected = 0;
         using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer())
         {
             timer.Interval = 50;
             timer.Tick += delegate
             {
-                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
                 {
-                    if (form.Modal && form.Visible && seen.Add(form))
+                    if (!seen.ContainsKey(form) && queue.Count != 0)
                     {
-                        if (queue.Count == 0)
-                        {
-                            unexpected++;
-                            form.Close();
-                        }
-                        else
-                        {
-                            form.BeginInvoke(queue.Dequeue(), form);
-                        }
+                        form.BeginInvoke(queue.Dequeue(), form);
                     }
+                    else if (!seen.ContainsKey(form) || seen[form] > 100)
+                    {
+                        // Not expected, or still open five seconds after its answer: closed, so
+                        // that the test fails instead of waiting.
+                        unexpected++;
+                        form.Close();
+                    }
+                    seen[form] = seen.ContainsKey(form) ? seen[form] + 1 : 0;
                 }
             };
             timer.Start();
