@@ -135,6 +135,8 @@ public sealed class CommandHost : UserControl
         this._editor.DetectUrls = false;
         this._editor.Dock = DockStyle.Fill;
         this._editor.Name = "_html";
+        // HTML source keeps its lines; Mono would also wrap text set before the page is shown at
+        // the box's first, narrow width.
         this._editor.WordWrap = false;
         this._editor.TextChanged += new EventHandler(this.Editor_Changed);
         this._editor.SelectionChanged += new EventHandler(this.Editor_Changed);

@@ -183,6 +183,8 @@ public sealed class MainForm2 : BaseForm
         this.tableLayoutPanel.SuspendLayout();
         this.SuspendLayout();
         this._toolbar.GripStyle = ToolStripGripStyle.Hidden;
+        // Under Mono a stack layout keeps the item places it computed before the page had its
+        // width, and the items overlap; a flow layout places them again.
         this._toolbar.LayoutStyle = ToolStripLayoutStyle.Flow;
         this._toolbar.Name = "_toolbar";
         this._newBtn = CreateButton("New");

@@ -176,10 +176,17 @@ public class MessageTests : IDisposable
     {
         _view.GetEditor().SetHtml("<p>before</p>");
         ToolStripItem button = Tool("_bodyeditorBtn");
-        Action<Form> edit = form => Ui.Find<TextBox>(form, "textBox").Text = form.Tag == null ? "<p>after</p>" : "x";
-        Ui.Answer(button.PerformClick, form => { edit(form); Ui.Click(Ui.Find<Button>(form, "okButton")); });
+        Ui.Answer(button.PerformClick, form =>
+        {
+            Ui.Find<TextBox>(form, "textBox").Text = "<p>after</p>";
+            Ui.Click(Ui.Find<Button>(form, "okButton"));
+        });
         Assert.Equal("<p>after</p>", _view.GetEditor().GetHtml());
-        Ui.Answer(button.PerformClick, form => { form.Tag = 1; edit(form); Ui.Click(Ui.Find<Button>(form, "cancelButton")); });
+        Ui.Answer(button.PerformClick, form =>
+        {
+            Ui.Find<TextBox>(form, "textBox").Text = "<p>dropped</p>";
+            Ui.Click(Ui.Find<Button>(form, "cancelButton"));
+        });
         Assert.Equal("<p>after</p>", _view.GetEditor().GetHtml());
     }
 
