@@ -59,7 +59,7 @@ public sealed class CommandHost : UserControl
 
     public void Paste()
     {
-        _editor.Paste(DataFormats.GetFormat(DataFormats.Text));
+        _editor.Paste(DataFormats.GetFormat(DataFormats.UnicodeText));
     }
 
     public bool CanUndo()

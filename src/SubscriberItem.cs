@@ -54,6 +54,7 @@ public sealed class SubscriberItem : ActivatableSettingsBase
     private void Remove_Click(object sender, EventArgs e)
     {
         DataGridView grid = GetView().GetGrid();
+        grid.EndEdit();
         List<DataRowView> rows = new List<DataRowView>();
         foreach (DataGridViewCell cell in grid.SelectedCells)
         {

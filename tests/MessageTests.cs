@@ -59,33 +59,34 @@ public class MessageTests : IDisposable
     [Fact]
     public void EditCommandsActOnTheEditorAndTheToolbarFollowsIt()
     {
+        string text = "Café ação";
         RichTextBox html = Ui.Find<RichTextBox>(_view, "_html");
         _view.GetEditor().SetHtml(string.Empty);
-        html.SelectedText = "abc";
+        html.SelectedText = text;
         Assert.True(Tool("_undoBtn").Enabled);
         Assert.False(Tool("_cutBtn").Enabled);
         Assert.False(Tool("_copyBtn").Enabled);
 
         Tool("_selectallBtn").PerformClick();
-        Assert.Equal(3, html.SelectionLength);
+        Assert.Equal(text.Length, html.SelectionLength);
         Assert.True(Tool("_cutBtn").Enabled);
         Assert.True(Tool("_copyBtn").Enabled);
         Tool("_cutBtn").PerformClick();
         Assert.Equal(string.Empty, html.Text);
         Assert.True(Tool("_pasteBtn").Enabled);
         Tool("_pasteBtn").PerformClick();
-        Assert.Equal("abc", html.Text);
+        Assert.Equal(text, html.Text);
         Tool("_selectallBtn").PerformClick();
         Tool("_copyBtn").PerformClick();
-        html.Select(3, 0);
+        html.Select(text.Length, 0);
         Tool("_pasteBtn").PerformClick();
-        Assert.Equal("abcabc", html.Text);
+        Assert.Equal(text + text, html.Text);
 
         Tool("_undoBtn").PerformClick();
-        Assert.Equal("abc", html.Text);
+        Assert.Equal(text, html.Text);
         Assert.True(Tool("_redoBtn").Enabled);
         Tool("_redoBtn").PerformClick();
-        Assert.Equal("abcabc", html.Text);
+        Assert.Equal(text + text, html.Text);
     }
 
     [Fact]

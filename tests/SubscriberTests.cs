@@ -67,6 +67,11 @@ public class SubscriberTests : IDisposable
         Add("a@example.com");
         Add("b@example.com");
         Assert.Equal(new[] { "a@example.com", "b@example.com" }, Addresses());
+        Tool("_addBtn").PerformClick();
+        _grid.EditingControl.Text = "bad address";
+        Tool("_removeBtn").PerformClick();
+        Assert.Equal(new[] { "a@example.com", "b@example.com" }, Addresses());
+        Assert.DoesNotContain(Ui.All(_grid), c => c.Visible && c.Text == "bad address");
         _grid.ClearSelection();
         _grid.Rows[0].Cells[0].Selected = true;
         Tool("_removeBtn").PerformClick();
