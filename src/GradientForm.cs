@@ -35,7 +35,7 @@ public partial class GradientForm : Form
     protected override void OnPaintBackground(PaintEventArgs e)
     {
         Rectangle rect = new Rectangle(0,0, this.Width - 1, this.Height - 1);
-        Brush brush = new System.Drawing.Drawing2D.LinearGradientBrush(rect, Color.FromArgb(31, 177, 244), Color.FromArgb(13, 91, 157), System.Drawing.Drawing2D.LinearGradientMode.Horizontal);
-        e.Graphics.FillRectangle(brush, rect); 
+        using (Brush brush = new System.Drawing.Drawing2D.LinearGradientBrush(rect, Color.FromArgb(31, 177, 244), Color.FromArgb(13, 91, 157), System.Drawing.Drawing2D.LinearGradientMode.Horizontal))
+            e.Graphics.FillRectangle(brush, rect); 
     }
 }

@@ -14,9 +14,10 @@ public sealed partial class PairSelectionForm : Form
     public PairSelectionForm()
     {
         InitializeComponent();
-        // UpdateState runs before the handler is hooked, so the initial state is set without
-        // raising TextChanged. Only the second combo is watched.
+        // UpdateState runs before the handlers are hooked, so the initial state is set without
+        // raising TextChanged. Both combos are watched.
         UpdateState();
+        _firstCombo.TextChanged += Combo_TextChanged;
         _secondCombo.TextChanged += Combo_TextChanged;
     }
 
