@@ -10,13 +10,13 @@ public partial class MailSettingsPage {
     private System.Windows.Forms.TextBox port;
     private System.Windows.Forms.TextBox server;
     private System.Windows.Forms.Label passwordLabel;
-    private System.Windows.Forms.Label serverLabel;
+    private System.Windows.Forms.Label mailBoxLabel;
     private System.Windows.Forms.Label portLabel;
-    private System.Windows.Forms.Label subjectLabel;
+    private System.Windows.Forms.Label serverLabel;
     private System.Windows.Forms.Label attachmentLabel;
     private System.Windows.Forms.Label header;
-    private System.Windows.Forms.TextBox attachment;
-    private System.Windows.Forms.TextBox subject;
+    private System.Windows.Forms.TextBox mailBox;
+    private System.Windows.Forms.TextBox password;
     private System.Windows.Forms.Label descriptionLabel;
     private System.Windows.Forms.Label spamLabel;
     private System.Windows.Forms.Label infoLabel;
@@ -43,12 +43,12 @@ public partial class MailSettingsPage {
         this.components = new System.ComponentModel.Container();
         this.browse = new ActionButton();
         this.header = new System.Windows.Forms.Label();
-        this.attachment = new System.Windows.Forms.TextBox();
+        this.mailBox = new System.Windows.Forms.TextBox();
         this.attachmentLabel = new System.Windows.Forms.Label();
-        this.subject = new System.Windows.Forms.TextBox();
-        this.subjectLabel = new System.Windows.Forms.Label();
-        this.useSsl = new System.Windows.Forms.CheckBox();
+        this.password = new System.Windows.Forms.TextBox();
         this.serverLabel = new System.Windows.Forms.Label();
+        this.useSsl = new System.Windows.Forms.CheckBox();
+        this.mailBoxLabel = new System.Windows.Forms.Label();
         this.port = new System.Windows.Forms.TextBox();
         this.portLabel = new System.Windows.Forms.Label();
         this.passwordLabel = new System.Windows.Forms.Label();
@@ -66,13 +66,13 @@ public partial class MailSettingsPage {
         // 
         this.tableLayoutPanel.Controls.Add(this.browse);
         this.tableLayoutPanel.Controls.Add(this.header);
-        this.tableLayoutPanel.Controls.Add(this.attachment);
+        this.tableLayoutPanel.Controls.Add(this.mailBox);
         this.tableLayoutPanel.Controls.Add(this.attachmentLabel);
-        this.tableLayoutPanel.Controls.Add(this.subject);
-        this.tableLayoutPanel.Controls.Add(this.subjectLabel);
+        this.tableLayoutPanel.Controls.Add(this.password);
+        this.tableLayoutPanel.Controls.Add(this.serverLabel);
         this.tableLayoutPanel.Controls.Add(this.portLabel);
         this.tableLayoutPanel.Controls.Add(this.useSsl);
-        this.tableLayoutPanel.Controls.Add(this.serverLabel);
+        this.tableLayoutPanel.Controls.Add(this.mailBoxLabel);
         this.tableLayoutPanel.Controls.Add(this.port);
         this.tableLayoutPanel.Controls.Add(this.passwordLabel);
         this.tableLayoutPanel.Controls.Add(this.server);
@@ -112,16 +112,16 @@ public partial class MailSettingsPage {
         this.header.TabIndex = 33;
         this.header.Text = "Configure as informações de conexão ao Servidor de e-mail.";
         // 
-        // attachment
+        // mailBox
         // 
-        this.attachment.DataBindings.Add(new System.Windows.Forms.Binding("Text", global::GARTELIX.MailBroadcaster.Properties.Settings.Default, "MailBox", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
-        this.attachment.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-        this.attachment.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(153)))), ((int)(((byte)(255)))));
-        this.attachment.Location = new System.Drawing.Point(159, 183);
-        this.attachment.Name = "attachment";
-        this.attachment.Size = new System.Drawing.Size(230, 23);
-        this.attachment.TabIndex = 38;
-        this.attachment.Text = global::GARTELIX.MailBroadcaster.Properties.Settings.Default.MailBox;
+        this.mailBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", global::GARTELIX.MailBroadcaster.Properties.Settings.Default, "MailBox", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+        this.mailBox.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+        this.mailBox.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(153)))), ((int)(((byte)(255)))));
+        this.mailBox.Location = new System.Drawing.Point(159, 183);
+        this.mailBox.Name = "mailBox";
+        this.mailBox.Size = new System.Drawing.Size(230, 23);
+        this.mailBox.TabIndex = 38;
+        this.mailBox.Text = global::GARTELIX.MailBroadcaster.Properties.Settings.Default.MailBox;
         // 
         // attachmentLabel
         // 
@@ -135,29 +135,29 @@ public partial class MailSettingsPage {
         this.attachmentLabel.TabIndex = 32;
         this.attachmentLabel.Text = "Anexar documento ao e-mail (opcional)";
         // 
-        // subject
+        // password
         // 
-        this.subject.DataBindings.Add(new System.Windows.Forms.Binding("Text", global::GARTELIX.MailBroadcaster.Properties.Settings.Default, "Password", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
-        this.subject.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-        this.subject.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(153)))), ((int)(((byte)(255)))));
-        this.subject.Location = new System.Drawing.Point(159, 218);
-        this.subject.Name = "subject";
-        this.subject.Size = new System.Drawing.Size(230, 23);
-        this.subject.TabIndex = 39;
-        this.subject.Text = global::GARTELIX.MailBroadcaster.Properties.Settings.Default.Password;
-        this.subject.UseSystemPasswordChar = true;
+        this.password.DataBindings.Add(new System.Windows.Forms.Binding("Text", global::GARTELIX.MailBroadcaster.Properties.Settings.Default, "Password", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+        this.password.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+        this.password.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(153)))), ((int)(((byte)(255)))));
+        this.password.Location = new System.Drawing.Point(159, 218);
+        this.password.Name = "password";
+        this.password.Size = new System.Drawing.Size(230, 23);
+        this.password.TabIndex = 39;
+        this.password.Text = global::GARTELIX.MailBroadcaster.Properties.Settings.Default.Password;
+        this.password.UseSystemPasswordChar = true;
         // 
-        // subjectLabel
+        // serverLabel
         // 
-        this.subjectLabel.AutoSize = true;
-        this.subjectLabel.BackColor = System.Drawing.Color.Transparent;
-        this.subjectLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-        this.subjectLabel.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(153)))), ((int)(((byte)(255)))));
-        this.subjectLabel.Location = new System.Drawing.Point(59, 43);
-        this.subjectLabel.Name = "subjectLabel";
-        this.subjectLabel.Size = new System.Drawing.Size(94, 17);
-        this.subjectLabel.TabIndex = 35;
-        this.subjectLabel.Text = "Nome do servidor";
+        this.serverLabel.AutoSize = true;
+        this.serverLabel.BackColor = System.Drawing.Color.Transparent;
+        this.serverLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+        this.serverLabel.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(153)))), ((int)(((byte)(255)))));
+        this.serverLabel.Location = new System.Drawing.Point(59, 43);
+        this.serverLabel.Name = "serverLabel";
+        this.serverLabel.Size = new System.Drawing.Size(94, 17);
+        this.serverLabel.TabIndex = 35;
+        this.serverLabel.Text = "Nome do servidor";
         // 
         // useSsl
         // 
@@ -173,17 +173,17 @@ public partial class MailSettingsPage {
         this.useSsl.Text = "Usar conexão SSL";
         this.useSsl.UseVisualStyleBackColor = false;
         // 
-        // serverLabel
+        // mailBoxLabel
         // 
-        this.serverLabel.AutoSize = true;
-        this.serverLabel.BackColor = System.Drawing.Color.Transparent;
-        this.serverLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-        this.serverLabel.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(153)))), ((int)(((byte)(255)))));
-        this.serverLabel.Location = new System.Drawing.Point(94, 186);
-        this.serverLabel.Name = "serverLabel";
-        this.serverLabel.Size = new System.Drawing.Size(59, 17);
-        this.serverLabel.TabIndex = 36;
-        this.serverLabel.Text = "Mailbox";
+        this.mailBoxLabel.AutoSize = true;
+        this.mailBoxLabel.BackColor = System.Drawing.Color.Transparent;
+        this.mailBoxLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+        this.mailBoxLabel.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(153)))), ((int)(((byte)(255)))));
+        this.mailBoxLabel.Location = new System.Drawing.Point(94, 186);
+        this.mailBoxLabel.Name = "mailBoxLabel";
+        this.mailBoxLabel.Size = new System.Drawing.Size(59, 17);
+        this.mailBoxLabel.TabIndex = 36;
+        this.mailBoxLabel.Text = "Mailbox";
         // 
         // port
         // 
@@ -300,11 +300,11 @@ public partial class MailSettingsPage {
     private event System.EventHandler BrowseClick;
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-    public void AddSettingsChanged (System.EventHandler e) {
+    public void AddBrowseClick (System.EventHandler e) {
         this.BrowseClick += e;
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-    public void RemoveSettingsChanged (System.EventHandler e) {
+    public void RemoveBrowseClick (System.EventHandler e) {
         this.BrowseClick -= e;
     }
     private void browse_Click (object sender, System.EventArgs e) {
@@ -329,10 +329,10 @@ public partial class MailSettingsPage {
         this.useSsl.Checked = e;
     }
     public System.Windows.Forms.TextBox GetPasswordTextBox () {
-        return this.subject;
+        return this.password;
     }
     public System.Windows.Forms.TextBox GetMailBoxTextBox () {
-        return this.attachment;
+        return this.mailBox;
     }
     public System.Windows.Forms.ErrorProvider GetValidationErrors () {
         return this.errorProvider;

@@ -6,7 +6,7 @@ public sealed partial class ValidationBinder : ActivatableSettingsBase
 {
     public ValidationBinder(MailSettingsPage owner) : base(owner)
     {
-        GetPage().AddSettingsChanged(Settings_Changed);
+        GetPage().AddBrowseClick(Browse_Click);
         GetPage().GetServerTextBox().Validating += TextBox_Validating;
         GetPage().GetPortTextBox().Validating += TextBox_Validating;
         GetPage().GetMailBoxTextBox().Validating += TextBox_Validating;
@@ -40,7 +40,7 @@ public sealed partial class ValidationBinder : ActivatableSettingsBase
     /// <summary>
     /// The page's browse button: picks the encoding that the messages are sent in.
     /// </summary>
-    private void Settings_Changed(object sender, EventArgs e)
+    private void Browse_Click(object sender, EventArgs e)
     {
         using (EncodingPickerForm form = new EncodingPickerForm())
         {

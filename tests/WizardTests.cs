@@ -18,7 +18,7 @@ public class WizardTests
         navigator.Show();
         Ui.Find<TextBox>(navigator, "server").Text = "127.0.0.1";
         Ui.Find<TextBox>(navigator, "port").Text = Hosts.SmtpPort.ToString();
-        Ui.Find<TextBox>(navigator, "attachment").Text = "sender@example.com";
+        Ui.Find<TextBox>(navigator, "mailBox").Text = "sender@example.com";
         return navigator;
     }
 
