@@ -61,7 +61,7 @@ public partial class BodyEditorDialog {
         this.cancelButton.UseVisualStyleBackColor = true;
         this.cancelButton.Click += new System.EventHandler(this.cancelButton_Click);
         // 
-        // SourceContentForm
+        // BodyEditorDialog
         // 
         this.AcceptButton = this.okButton;
         this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
@@ -71,7 +71,7 @@ public partial class BodyEditorDialog {
         this.Controls.Add(this.cancelButton);
         this.Controls.Add(this.okButton);
         this.Controls.Add(this.textBox);
-        this.Name = "SourceContentForm";
+        this.Name = "BodyEditorDialog";
         this.Text = "GARTELIX MailBroadcaster 1.3.0.1 - Rich Text Editor";
         this.ResumeLayout(false);
         this.PerformLayout();

@@ -18,7 +18,7 @@ public sealed partial class ColumnMappingForm
             form._SubscriberColumns = subscriberColumns;
             foreach (DataColumn column in subscriberColumns)
             {
-                form.subscriberHeaderColumnDataGridViewTextBoxColumn.Items.Add(column.ColumnName);
+                form.subscriberColumnDataGridViewComboBoxColumn.Items.Add(column.ColumnName);
             }
             foreach (DataColumn column in headerColumns)
             {
@@ -64,8 +64,8 @@ public sealed partial class ColumnMappingForm
     private void InitializeComponent()
     {
         this._dataGridView1 = new System.Windows.Forms.DataGridView();
-        this.wordToSearchDataGridViewTextBoxColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
-        this.subscriberHeaderColumnDataGridViewTextBoxColumn = new System.Windows.Forms.DataGridViewComboBoxColumn();
+        this.fileColumnDataGridViewTextBoxColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
+        this.subscriberColumnDataGridViewComboBoxColumn = new System.Windows.Forms.DataGridViewComboBoxColumn();
         this._cancelBtn = new ActionButton();
         this._doneBtn = new ActionButton();
         this._headerlbl = new System.Windows.Forms.Label();
@@ -78,23 +78,23 @@ public sealed partial class ColumnMappingForm
         this._dataGridView1.AllowUserToDeleteRows = false;
         this._dataGridView1.AllowUserToResizeRows = false;
         this._dataGridView1.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
-        this._dataGridView1.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.wordToSearchDataGridViewTextBoxColumn, this.subscriberHeaderColumnDataGridViewTextBoxColumn });
+        this._dataGridView1.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.fileColumnDataGridViewTextBoxColumn, this.subscriberColumnDataGridViewComboBoxColumn });
         this._dataGridView1.Location = new System.Drawing.Point(-1, 43);
         this._dataGridView1.Name = "_dataGridView1";
         this._dataGridView1.RowHeadersVisible = false;
         this._dataGridView1.Size = new System.Drawing.Size(289, 150);
         this._dataGridView1.TabIndex = 0;
         // 
-        // wordToSearchDataGridViewTextBoxColumn
+        // fileColumnDataGridViewTextBoxColumn
         // 
-        this.wordToSearchDataGridViewTextBoxColumn.HeaderText = "File column";
-        this.wordToSearchDataGridViewTextBoxColumn.Name = "wordToSearchDataGridViewTextBoxColumn";
-        this.wordToSearchDataGridViewTextBoxColumn.ReadOnly = true;
+        this.fileColumnDataGridViewTextBoxColumn.HeaderText = "File column";
+        this.fileColumnDataGridViewTextBoxColumn.Name = "fileColumnDataGridViewTextBoxColumn";
+        this.fileColumnDataGridViewTextBoxColumn.ReadOnly = true;
         // 
-        // subscriberHeaderColumnDataGridViewTextBoxColumn
+        // subscriberColumnDataGridViewComboBoxColumn
         // 
-        this.subscriberHeaderColumnDataGridViewTextBoxColumn.HeaderText = "Subscriber column";
-        this.subscriberHeaderColumnDataGridViewTextBoxColumn.Name = "subscriberHeaderColumnDataGridViewTextBoxColumn";
+        this.subscriberColumnDataGridViewComboBoxColumn.HeaderText = "Subscriber column";
+        this.subscriberColumnDataGridViewComboBoxColumn.Name = "subscriberColumnDataGridViewComboBoxColumn";
         // 
         // _cancelBtn
         // 

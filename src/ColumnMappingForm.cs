@@ -10,8 +10,8 @@ public sealed partial class ColumnMappingForm : GradientForm
     private ActionButton _cancelBtn;
     private ActionButton _doneBtn;
     private Label _headerlbl;
-    private DataGridViewTextBoxColumn wordToSearchDataGridViewTextBoxColumn;
-    private DataGridViewComboBoxColumn subscriberHeaderColumnDataGridViewTextBoxColumn;
+    private DataGridViewTextBoxColumn fileColumnDataGridViewTextBoxColumn;
+    private DataGridViewComboBoxColumn subscriberColumnDataGridViewComboBoxColumn;
 
     /// <summary>
     /// Private, so instances can only be created from inside this class.

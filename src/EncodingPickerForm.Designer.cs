@@ -3,7 +3,7 @@ using System;
 public partial class EncodingPickerForm
 {
     private System.Windows.Forms.Panel panel1;
-    private System.Windows.Forms.ComboBox _useCardSMTPTb;
+    private System.Windows.Forms.ComboBox _encodingComboBox;
     private System.Windows.Forms.Label _label1;
     private ActionButton _cancelBtn;
     private ActionButton _doneBtn;
@@ -12,7 +12,7 @@ public partial class EncodingPickerForm
     private void InitializeComponent()
     {
         this.panel1 = new System.Windows.Forms.Panel();
-        this._useCardSMTPTb = new System.Windows.Forms.ComboBox();
+        this._encodingComboBox = new System.Windows.Forms.ComboBox();
         this._label1 = new System.Windows.Forms.Label();
         this._cancelBtn = new ActionButton();
         this._doneBtn = new ActionButton();
@@ -23,21 +23,21 @@ public partial class EncodingPickerForm
         // panel1
         // 
         this.panel1.BackColor = System.Drawing.Color.White;
-        this.panel1.Controls.Add(this._useCardSMTPTb);
+        this.panel1.Controls.Add(this._encodingComboBox);
         this.panel1.Controls.Add(this._label1);
         this.panel1.Location = new System.Drawing.Point(1, 39);
         this.panel1.Name = "panel1";
         this.panel1.Size = new System.Drawing.Size(322, 57);
         this.panel1.TabIndex = 13;
         // 
-        // _useCardSMTPTb
+        // _encodingComboBox
         // 
-        this._useCardSMTPTb.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-        this._useCardSMTPTb.FormattingEnabled = true;
-        this._useCardSMTPTb.Location = new System.Drawing.Point(83, 18);
-        this._useCardSMTPTb.Name = "_useCardSMTPTb";
-        this._useCardSMTPTb.Size = new System.Drawing.Size(228, 21);
-        this._useCardSMTPTb.TabIndex = 38;
+        this._encodingComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+        this._encodingComboBox.FormattingEnabled = true;
+        this._encodingComboBox.Location = new System.Drawing.Point(83, 18);
+        this._encodingComboBox.Name = "_encodingComboBox";
+        this._encodingComboBox.Size = new System.Drawing.Size(228, 21);
+        this._encodingComboBox.TabIndex = 38;
         // 
         // _label1
         // 
@@ -100,7 +100,7 @@ public partial class EncodingPickerForm
         this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
         this.MaximizeBox = false;
         this.MinimizeBox = false;
-        this.Name = "EmailSmtpForm";
+        this.Name = "EncodingPickerForm";
         this.ShowIcon = false;
         this.ShowInTaskbar = false;
         this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;

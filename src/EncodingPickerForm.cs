@@ -11,7 +11,7 @@ public sealed partial class EncodingPickerForm : GradientForm
     {
         InitializeComponent();
         // Sorted is set before items are added so the list is kept in order as it fills.
-        _useCardSMTPTb.Sorted = true;
+        _encodingComboBox.Sorted = true;
         Encoding encoding;
         foreach (EncodingInfo info in Encoding.GetEncodings())
         {
@@ -19,7 +19,7 @@ public sealed partial class EncodingPickerForm : GradientForm
             // Only encodings marked for mail and news display are offered.
             if (encoding.IsMailNewsDisplay)
             {
-                _useCardSMTPTb.Items.Add(EncodingItem.FromEncoding(encoding));
+                _encodingComboBox.Items.Add(EncodingItem.FromEncoding(encoding));
             }
         }
 
@@ -28,7 +28,7 @@ public sealed partial class EncodingPickerForm : GradientForm
         // a name the platform does not know.
         EncodingItem selected = string.IsNullOrEmpty(name) ? EncodingItem.FromEncoding(Encoding.Default) : EncodingItem.FromEncoding(Encoding.GetEncoding(name));
         // This is a new instance, so the ComboBox finds the matching item through Equals.
-        _useCardSMTPTb.SelectedItem = selected;
+        _encodingComboBox.SelectedItem = selected;
     }
 
     private void Cancel_Click(object sender, EventArgs e)
@@ -39,7 +39,7 @@ public sealed partial class EncodingPickerForm : GradientForm
     private void Save_Click(object sender, EventArgs e)
     {
         // Nothing is saved when no item is selected.
-        EncodingItem item = _useCardSMTPTb.SelectedItem as EncodingItem;
+        EncodingItem item = _encodingComboBox.SelectedItem as EncodingItem;
         if (item != null)
         {
             Settings.Default.EncodingName = item.GetName();

@@ -75,7 +75,7 @@ public partial class TemplateVariablesForm
         this.Controls.Add(this._cancelBtn);
         this.Controls.Add(this._doneBtn);
         this.Controls.Add(this._dataGridView1);
-        this.Name = "ConfigMapperForm";
+        this.Name = "TemplateVariablesForm";
         this.Text = "Template Mapping";
         ((System.ComponentModel.ISupportInitialize)(this._dataGridView1)).EndInit();
         this.ResumeLayout(false);

@@ -106,7 +106,7 @@ public class WizardTests
             string chosen = null;
             Ui.Answer(() => Ui.Click(browse), form =>
             {
-                ComboBox list = Ui.Find<ComboBox>(form, "_useCardSMTPTb");
+                ComboBox list = Ui.Find<ComboBox>(form, "_encodingComboBox");
                 first = list.SelectedItem;
                 list.SelectedIndex = list.Items.IndexOf(first) == 0 ? 1 : 0;
                 chosen = ((EncodingItem)list.SelectedItem).GetName();
@@ -117,7 +117,7 @@ public class WizardTests
 
             Ui.Answer(() => Ui.Click(browse), form =>
             {
-                first = Ui.Find<ComboBox>(form, "_useCardSMTPTb").SelectedItem;
+                first = Ui.Find<ComboBox>(form, "_encodingComboBox").SelectedItem;
                 Ui.Click(Ui.Find<ActionButton>(form, "_cancelBtn"));
             });
             Assert.Equal(chosen, ((EncodingItem)first).GetName());
