@@ -44,7 +44,7 @@ public partial class EncodingPickerForm
         this._label1.AutoSize = true;
         this._label1.BackColor = System.Drawing.Color.Transparent;
         this._label1.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-        this._label1.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(153)))), ((int)(((byte)(255)))));
+        this._label1.ForeColor = System.Drawing.Color.FromArgb(51, 153, 255);
         this._label1.Location = new System.Drawing.Point(6, 18);
         this._label1.Name = "_label1";
         this._label1.Size = new System.Drawing.Size(71, 17);
@@ -53,9 +53,9 @@ public partial class EncodingPickerForm
         // 
         // _cancelBtn
         // 
-        this._cancelBtn.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+        this._cancelBtn.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
         this._cancelBtn.BackColor = System.Drawing.Color.Transparent;
-        this._cancelBtn.GradientFrom = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(163)))), ((int)(((byte)(211)))));
+        this._cancelBtn.GradientFrom = System.Drawing.Color.FromArgb(0, 163, 211);
         this._cancelBtn.Caption = ResourceStrings.GetString(-129213438);
         this._cancelBtn.Location = new System.Drawing.Point(166, 109);
         this._cancelBtn.Name = "_cancelBtn";
@@ -65,9 +65,9 @@ public partial class EncodingPickerForm
         // 
         // _doneBtn
         // 
-        this._doneBtn.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+        this._doneBtn.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
         this._doneBtn.BackColor = System.Drawing.Color.Transparent;
-        this._doneBtn.GradientFrom = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(163)))), ((int)(((byte)(211)))));
+        this._doneBtn.GradientFrom = System.Drawing.Color.FromArgb(0, 163, 211);
         this._doneBtn.Caption = ResourceStrings.GetString(-129213337);
         this._doneBtn.Location = new System.Drawing.Point(242, 109);
         this._doneBtn.Name = "_doneBtn";

@@ -91,7 +91,7 @@ public partial class MailSettingsPage {
         // browse
         // 
         this.browse.BackColor = System.Drawing.Color.Transparent;
-        this.browse.GradientFrom = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(163)))), ((int)(((byte)(211)))));
+        this.browse.GradientFrom = System.Drawing.Color.FromArgb(0, 163, 211);
         this.browse.Caption = ResourceStrings.GetString(-129214991);
         this.browse.Location = new System.Drawing.Point(405, 208);
         this.browse.Name = "browse";
@@ -105,7 +105,7 @@ public partial class MailSettingsPage {
         this.header.AutoSize = true;
         this.header.BackColor = System.Drawing.Color.Transparent;
         this.header.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-        this.header.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(153)))), ((int)(((byte)(255)))));
+        this.header.ForeColor = System.Drawing.Color.FromArgb(51, 153, 255);
         this.header.Location = new System.Drawing.Point(26, 9);
         this.header.Name = "header";
         this.header.Size = new System.Drawing.Size(524, 17);
@@ -116,7 +116,7 @@ public partial class MailSettingsPage {
         // 
         this.mailBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", global::GARTELIX.MailBroadcaster.Properties.Settings.Default, "MailBox", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
         this.mailBox.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-        this.mailBox.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(153)))), ((int)(((byte)(255)))));
+        this.mailBox.ForeColor = System.Drawing.Color.FromArgb(51, 153, 255);
         this.mailBox.Location = new System.Drawing.Point(159, 183);
         this.mailBox.Name = "mailBox";
         this.mailBox.Size = new System.Drawing.Size(230, 23);
@@ -128,7 +128,7 @@ public partial class MailSettingsPage {
         this.attachmentLabel.AutoSize = true;
         this.attachmentLabel.BackColor = System.Drawing.Color.Transparent;
         this.attachmentLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-        this.attachmentLabel.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(153)))), ((int)(((byte)(255)))));
+        this.attachmentLabel.ForeColor = System.Drawing.Color.FromArgb(51, 153, 255);
         this.attachmentLabel.Location = new System.Drawing.Point(26, 159);
         this.attachmentLabel.Name = "attachmentLabel";
         this.attachmentLabel.Size = new System.Drawing.Size(246, 17);
@@ -139,7 +139,7 @@ public partial class MailSettingsPage {
         // 
         this.password.DataBindings.Add(new System.Windows.Forms.Binding("Text", global::GARTELIX.MailBroadcaster.Properties.Settings.Default, "Password", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
         this.password.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-        this.password.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(153)))), ((int)(((byte)(255)))));
+        this.password.ForeColor = System.Drawing.Color.FromArgb(51, 153, 255);
         this.password.Location = new System.Drawing.Point(159, 218);
         this.password.Name = "password";
         this.password.Size = new System.Drawing.Size(230, 23);
@@ -152,7 +152,7 @@ public partial class MailSettingsPage {
         this.serverLabel.AutoSize = true;
         this.serverLabel.BackColor = System.Drawing.Color.Transparent;
         this.serverLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-        this.serverLabel.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(153)))), ((int)(((byte)(255)))));
+        this.serverLabel.ForeColor = System.Drawing.Color.FromArgb(51, 153, 255);
         this.serverLabel.Location = new System.Drawing.Point(59, 43);
         this.serverLabel.Name = "serverLabel";
         this.serverLabel.Size = new System.Drawing.Size(94, 17);
@@ -165,7 +165,7 @@ public partial class MailSettingsPage {
         this.useSsl.Checked = global::GARTELIX.MailBroadcaster.Properties.Settings.Default.UseSsl;
         this.useSsl.DataBindings.Add(new System.Windows.Forms.Binding("Checked", global::GARTELIX.MailBroadcaster.Properties.Settings.Default, "UseSsl", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
         this.useSsl.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-        this.useSsl.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(153)))), ((int)(((byte)(255)))));
+        this.useSsl.ForeColor = System.Drawing.Color.FromArgb(51, 153, 255);
         this.useSsl.Location = new System.Drawing.Point(159, 105);
         this.useSsl.Name = "useSsl";
         this.useSsl.Size = new System.Drawing.Size(104, 18);
@@ -178,7 +178,7 @@ public partial class MailSettingsPage {
         this.mailBoxLabel.AutoSize = true;
         this.mailBoxLabel.BackColor = System.Drawing.Color.Transparent;
         this.mailBoxLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-        this.mailBoxLabel.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(153)))), ((int)(((byte)(255)))));
+        this.mailBoxLabel.ForeColor = System.Drawing.Color.FromArgb(51, 153, 255);
         this.mailBoxLabel.Location = new System.Drawing.Point(94, 186);
         this.mailBoxLabel.Name = "mailBoxLabel";
         this.mailBoxLabel.Size = new System.Drawing.Size(59, 17);
@@ -189,7 +189,7 @@ public partial class MailSettingsPage {
         // 
         this.port.DataBindings.Add(new System.Windows.Forms.Binding("Text", global::GARTELIX.MailBroadcaster.Properties.Settings.Default, "Port", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
         this.port.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-        this.port.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(153)))), ((int)(((byte)(255)))));
+        this.port.ForeColor = System.Drawing.Color.FromArgb(51, 153, 255);
         this.port.Location = new System.Drawing.Point(159, 76);
         this.port.Name = "port";
         this.port.Size = new System.Drawing.Size(230, 23);
@@ -201,7 +201,7 @@ public partial class MailSettingsPage {
         this.portLabel.AutoSize = true;
         this.portLabel.BackColor = System.Drawing.Color.Transparent;
         this.portLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-        this.portLabel.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(153)))), ((int)(((byte)(255)))));
+        this.portLabel.ForeColor = System.Drawing.Color.FromArgb(51, 153, 255);
         this.portLabel.Location = new System.Drawing.Point(115, 79);
         this.portLabel.Name = "portLabel";
         this.portLabel.Size = new System.Drawing.Size(38, 17);
@@ -213,7 +213,7 @@ public partial class MailSettingsPage {
         this.passwordLabel.AutoSize = true;
         this.passwordLabel.BackColor = System.Drawing.Color.Transparent;
         this.passwordLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-        this.passwordLabel.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(153)))), ((int)(((byte)(255)))));
+        this.passwordLabel.ForeColor = System.Drawing.Color.FromArgb(51, 153, 255);
         this.passwordLabel.Location = new System.Drawing.Point(80, 218);
         this.passwordLabel.Name = "passwordLabel";
         this.passwordLabel.Size = new System.Drawing.Size(73, 17);
@@ -224,7 +224,7 @@ public partial class MailSettingsPage {
         // 
         this.server.DataBindings.Add(new System.Windows.Forms.Binding("Text", global::GARTELIX.MailBroadcaster.Properties.Settings.Default, "Server", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
         this.server.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-        this.server.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(153)))), ((int)(((byte)(255)))));
+        this.server.ForeColor = System.Drawing.Color.FromArgb(51, 153, 255);
         this.server.Location = new System.Drawing.Point(159, 43);
         this.server.Name = "server";
         this.server.Size = new System.Drawing.Size(230, 23);
