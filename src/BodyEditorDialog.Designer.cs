@@ -83,7 +83,7 @@ public partial class BodyEditorDialog {
     #region [ Manipulação de Eventos ]
 
     private void okButton_Click (object sender, System.EventArgs e) {
-        this.dialogResult = true;
+        this.confirmed = true;
         this.Close();
     }
 
@@ -100,7 +100,7 @@ public partial class BodyEditorDialog {
     }
 
     public bool IsConfirmed () {
-        return this.dialogResult;
+        return this.confirmed;
     }
 
     #endregion

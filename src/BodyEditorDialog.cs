@@ -17,7 +17,7 @@ public sealed partial class BodyEditorDialog : Form {
     /// Stays false unless OK is clicked; Cancel, Esc or closing the window leave it false, and
     /// IsConfirmed reports that value.
     /// </summary>
-    private Boolean dialogResult;
+    private Boolean confirmed;
 
     #endregion
 

@@ -103,14 +103,14 @@ public sealed class BroadcastWizardPage : ActivatableSettingsBase {
         System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show("GARTELIX MailBroadcaster 1.3.0.1 - Reset Message Box" + Environment.NewLine + Environment.NewLine + "Quaisquer informações configuradas serão descartadas. Tem certeza que deseja redefinir a página?", AppConstants.AppCaption, System.Windows.Forms.MessageBoxButtons.YesNoCancel, System.Windows.Forms.MessageBoxIcon.Question);
         if (result == System.Windows.Forms.DialogResult.No) {
             this.GetHost().GetEditor().SetHtml(System.String.Empty);
-            this.GetHost().SetEditorText(System.String.Empty);
-            this.GetHost().SetEditorHeader(System.String.Empty);
+            this.GetHost().SetSubject(System.String.Empty);
+            this.GetHost().SetAttachment(System.String.Empty);
             return;
         }
         if (result == System.Windows.Forms.DialogResult.Yes && MailUtilities.ExportHtml(this.GetHost().GetEditor().GetHtml()) == System.Windows.Forms.DialogResult.OK) {
             this.GetHost().GetEditor().SetHtml(System.String.Empty);
-            this.GetHost().SetEditorText(System.String.Empty);
-            this.GetHost().SetEditorHeader(System.String.Empty);
+            this.GetHost().SetSubject(System.String.Empty);
+            this.GetHost().SetAttachment(System.String.Empty);
         }
     }
 
@@ -160,11 +160,10 @@ public sealed class BroadcastWizardPage : ActivatableSettingsBase {
 
     public override bool SavePage () {
         // Editor state is copied into the settings before base.SavePage runs, so the base call
-        // sees these values, and its result is returned. Subject comes from the editor text and
-        // Attachment from the editor header, which is how LoadPage reads them back.
+        // sees these values, and its result is returned. LoadPage puts them back in the same boxes.
         Properties.Settings.Default.Html = this.GetHost().GetEditor().GetHtml();
-        Properties.Settings.Default.Subject = this.GetHost().GetEditorText();
-        Properties.Settings.Default.Attachment = this.GetHost().GetEditorHeader();
+        Properties.Settings.Default.Subject = this.GetHost().GetSubject();
+        Properties.Settings.Default.Attachment = this.GetHost().GetAttachment();
         return base.SavePage();
     }
 
@@ -172,8 +171,8 @@ public sealed class BroadcastWizardPage : ActivatableSettingsBase {
         // The built-in template is used only when the stored HTML is null or empty. Subject and
         // attachment are loaded as stored, with no fallback.
         this.GetHost().GetEditor().SetHtml(System.String.IsNullOrEmpty(Properties.Settings.Default.Html) ? "<p style=\"text-align: justify; margin: 0.0pt 0cm 0.0001pt;\">As etapas para a comunicação com o DradaNex:</p>\\r\\n<p style=\"text-align: justify; margin: 0.0pt 0cm 0.0001pt;\"><b><u>1º Passo</u>:</b> Acesse o nosso Site SNT: <a href=\"https://www.syleto.com.br/softhouse/transplante/Default.aspx\">Clique Aqui!</a> <i>(Obrigatoriamente em javascript toda vez que for acessar)</i></p>\\r\\n<p style=\"text-align: justify; margin: 0.0pt 0cm 0.0001pt;\"><b><u>2º Passo</u>:</b> Preencher TODOS os campos existentes em sua tela conforme solicitados.</p>\\r\\n<p style=\"text-align: justify; margin: 0.0pt 0cm 0.0001pt;\"><b><u>3º Passo</u>:</b> Clicar em <u>Adicionar Servidor</u> que será carregado na grade todos os servidores adicionados.</p>\\r\\n<p style=\"text-align: justify; margin: 0.0pt 0cm 0.0001pt;\"><b><u>4º Passo</u>:</b> Clicar em <u>Salvar</u> para que as informações sejam salvas em nosso banco de dados.</p>" : Properties.Settings.Default.Html);
-        this.GetHost().SetEditorText(Properties.Settings.Default.Subject);
-        this.GetHost().SetEditorHeader(Properties.Settings.Default.Attachment);
+        this.GetHost().SetSubject(Properties.Settings.Default.Subject);
+        this.GetHost().SetAttachment(Properties.Settings.Default.Attachment);
     }
 
     #endregion

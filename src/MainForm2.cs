@@ -112,15 +112,12 @@ public sealed class MainForm2 : BaseForm
         return _editor;
     }
 
-    /// <summary>
-    /// The subject.
-    /// </summary>
-    public string GetEditorText()
+    public string GetSubject()
     {
         return _subjectTb.Text;
     }
 
-    public void SetEditorText(string text)
+    public void SetSubject(string text)
     {
         _subjectTb.Text = text;
     }
@@ -128,12 +125,12 @@ public sealed class MainForm2 : BaseForm
     /// <summary>
     /// The attachment's file name.
     /// </summary>
-    public string GetEditorHeader()
+    public string GetAttachment()
     {
         return _attachmentTb.Text;
     }
 
-    public void SetEditorHeader(string text)
+    public void SetAttachment(string text)
     {
         _attachmentTb.Text = text;
     }

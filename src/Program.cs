@@ -18,9 +18,9 @@ internal static class Program
     {
         NavigatorForm navigator = new NavigatorForm();
         SubscriberNavigatorForm wizard = new SubscriberNavigatorForm(navigator);
-        wizard.AddSubscriber(new ValidationBinder(new MailSettingsPage()));
-        wizard.AddSubscriber(new BroadcastWizardPage(new MainForm2()));
-        wizard.AddSubscriber(new SubscriberItem(new SubscriberView()));
+        wizard.AddPage(new ValidationBinder(new MailSettingsPage()));
+        wizard.AddPage(new BroadcastWizardPage(new MainForm2()));
+        wizard.AddPage(new SubscriberItem(new SubscriberView()));
         return navigator;
     }
 }

@@ -5,7 +5,7 @@ using GARTELIX.MailBroadcaster.Properties;
 
 /// <summary>
 /// Walks a linked list of pages. _Current stays null until the first page is added through
-/// AddSubscriber.
+/// AddPage.
 /// </summary>
 public sealed class SubscriberNavigatorForm : SettingsBase
 {
@@ -163,7 +163,7 @@ public sealed class SubscriberNavigatorForm : SettingsBase
     /// The first page added becomes current. Later additions only refresh the buttons, so adding a
     /// second page enables Next.
     /// </summary>
-    public void AddSubscriber(ActivatableSettingsBase page)
+    public void AddPage(ActivatableSettingsBase page)
     {
         _Pages.AddLast(page);
         if (_Current == null)

@@ -44,16 +44,16 @@ public class MessageTests : IDisposable
     {
         Assert.StartsWith("<p style=", _view.GetEditor().GetHtml());
         _view.GetEditor().SetHtml("<p>Hello</p>");
-        _view.SetEditorText("News");
-        _view.SetEditorHeader("/tmp/report.pdf");
+        _view.SetSubject("News");
+        _view.SetAttachment("/tmp/report.pdf");
         Assert.True(_page.Validate() && _page.CanGoNext());
 
         Settings.Default.Reload();
         MainForm2 view = new MainForm2();
         new BroadcastWizardPage(view).Activate();
         Assert.Equal("<p>Hello</p>", view.GetEditor().GetHtml());
-        Assert.Equal("News", view.GetEditorText());
-        Assert.Equal("/tmp/report.pdf", view.GetEditorHeader());
+        Assert.Equal("News", view.GetSubject());
+        Assert.Equal("/tmp/report.pdf", view.GetAttachment());
     }
 
     [Fact]
@@ -108,13 +108,13 @@ public class MessageTests : IDisposable
         Action fill = () =>
         {
             _view.GetEditor().SetHtml("<p>draft</p>");
-            _view.SetEditorText("subject");
-            _view.SetEditorHeader("file.txt");
+            _view.SetSubject("subject");
+            _view.SetAttachment("file.txt");
         };
-        Func<bool> cleared = () => _view.GetEditor().GetHtml() == "" && _view.GetEditorText() == "" && _view.GetEditorHeader() == "";
+        Func<bool> cleared = () => _view.GetEditor().GetHtml() == "" && _view.GetSubject() == "" && _view.GetAttachment() == "";
         fill();
         Ui.Answer(Tool("_newBtn").PerformClick, Ui.Press("Cancel"));
-        Assert.Equal("subject", _view.GetEditorText());
+        Assert.Equal("subject", _view.GetSubject());
         Ui.Answer(Tool("_newBtn").PerformClick, Ui.Press("Yes"), Ui.Press("Cancel"));
         Assert.Equal("<p>draft</p>", _view.GetEditor().GetHtml());
 

@@ -22,8 +22,8 @@ public class SubscriberTests : IDisposable
         WizardTests.Next(_navigator);
         MainForm2 message = (MainForm2)Ui.Find<CommandHost>(_navigator, "_editor").Parent.Parent;
         message.GetEditor().SetHtml("<p>Hello subscriber</p>");
-        message.SetEditorText("News");
-        message.SetEditorHeader(_attachment);
+        message.SetSubject("News");
+        message.SetAttachment(_attachment);
         WizardTests.Next(_navigator);
         _grid = Ui.Find<DataGridView>(_navigator, "_grid");
     }
