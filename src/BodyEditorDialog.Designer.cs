@@ -10,11 +10,11 @@ public partial class BodyEditorDialog {
     private System.Windows.Forms.Button okButton;
     private System.Windows.Forms.Button cancelButton;
 
-    protected override void Dispose (bool e) {
-        if (e && (components != null))
+    protected override void Dispose (bool disposing) {
+        if (disposing && (components != null))
             components.Dispose();
 
-        base.Dispose(e);
+        base.Dispose(disposing);
     }
 
     #endregion

@@ -23,11 +23,11 @@ public partial class MailSettingsPage {
     private ActionButton browse;
     private System.Windows.Forms.ErrorProvider errorProvider;
 
-    protected override void Dispose (bool e) {
-        if (e && (components != null))
+    protected override void Dispose (bool disposing) {
+        if (disposing && (components != null))
             components.Dispose();
 
-        base.Dispose(e);
+        base.Dispose(disposing);
     }
 
     #endregion
@@ -300,12 +300,12 @@ public partial class MailSettingsPage {
     private event System.EventHandler BrowseClick;
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-    public void AddBrowseClick (System.EventHandler e) {
-        this.BrowseClick += e;
+    public void AddBrowseClick (System.EventHandler handler) {
+        this.BrowseClick += handler;
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-    public void RemoveBrowseClick (System.EventHandler e) {
-        this.BrowseClick -= e;
+    public void RemoveBrowseClick (System.EventHandler handler) {
+        this.BrowseClick -= handler;
     }
     private void browse_Click (object sender, System.EventArgs e) {
         if (this.BrowseClick != null)
@@ -325,8 +325,8 @@ public partial class MailSettingsPage {
     public bool IsSslEnabled () {
         return this.useSsl.Checked;
     }
-    public void SetSslEnabled (bool e) {
-        this.useSsl.Checked = e;
+    public void SetSslEnabled (bool enabled) {
+        this.useSsl.Checked = enabled;
     }
     public System.Windows.Forms.TextBox GetPasswordTextBox () {
         return this.password;
