@@ -31,11 +31,10 @@ public sealed partial class TemplateVariablesForm : GradientForm
     private void Done_Click(object sender, EventArgs e)
     {
         // Only a DataTable source is saved. Cancel closes without saving, so grid edits are lost.
-        var list = _dataGridView1.DataSource as DataTable;
-        if (list != null)
+        var table = _dataGridView1.DataSource as DataTable;
+        if (table != null)
         {
-            string data = MailUtilities.TableToString(list);
-            Settings.Default.TemplateVariables = data;
+            Settings.Default.TemplateVariables = MailUtilities.TableToString(table);
             Settings.Default.Save();
         }
 
